@@ -166,6 +166,7 @@ namespace ValriNor
             string url1 = ConfigurationManager.AppSettings["BaseURLLastsuccfull"] + option + "?page_number=" + pageNumberStart + "&page_size=2&flags=show_nulls";
             var client1 = InitializeClient();
             var timesfailed = 10000;
+            headersp.Add("temp");
          while (true)
             {
                 try
@@ -175,10 +176,9 @@ namespace ValriNor
                     // The daily call counter goes up before the response arrives, so a probe that
                     // fails and is retried still counts each time.
                     AppOptionsandSettingsForConsoleMemory.AddOrUpdateAppSettings("callsforToday", ((amountOfCalls1 + 1).ToString()));
-                    headersp.Add("temp");
                     string json1 = await tasks1[0];
                     dynamic jsonDeser1 = JsonCollectorDict.JsonConverter(json1);
-                    allDataPage = (Dictionary<string, Dictionary<int, dynamic>>)JsonCollectorDict.JsonDataCollector(typeof(JsonCollectorDict), jsonDeser1, "page", headersp)["Item1"];
+                    allDataPage = (Dictionary<string, Dictionary<int, dynamic>>)JsonCollectorDict.JsonDataCollector(jsonDeser1, "page", headersp)["Item1"];
                     pageNumbeTotal = (int)allDataPage["filtered_item_count"][0].Value;
                     pageSize = (int)allDataPage["page_size"][0].Value;
                     if (((int)pageNumbeTotal % (int)pageNumbeEnd) != 0)
@@ -336,7 +336,7 @@ namespace ValriNor
 
                         Console.WriteLine("look 2");
 
-                        var allDatas = JsonCollectorDict.JsonDataCollector(typeof(JsonCollectorDict), jsonDeser, "data", headers);
+                        var allDatas = JsonCollectorDict.JsonDataCollector(jsonDeser, "data", headers);
 
                         Console.WriteLine("Made it past collector");
 
@@ -350,7 +350,7 @@ namespace ValriNor
                             return option;
                         }
 
-                        allDataPage = (Dictionary<string, Dictionary<int, dynamic>>)JsonCollectorDict.JsonDataCollector(typeof(JsonCollectorDict), jsonDeser, "page", headersp)["Item1"];
+                        allDataPage = (Dictionary<string, Dictionary<int, dynamic>>)JsonCollectorDict.JsonDataCollector(jsonDeser, "page", headersp)["Item1"];
                         Console.WriteLine("look 1");
 
                         // The header lists are replaced by the keys of the latest page and passed
@@ -401,10 +401,10 @@ namespace ValriNor
                                 }
 
 
-                                JsonToCSV.CsvWriterfunc(typeof(JsonToCSV), allDataFormIdSpesifictemp, "form_id_" + item, rowOfcurrentform, checkFilePlease);
+                                JsonToCSV.CsvWriterfunc(allDataFormIdSpesifictemp, "form_id_" + item, rowOfcurrentform, checkFilePlease);
                                 if (hardCodeOptionToWriteOnlyFromPreviousCallAndOnWard.Contains("completedforms"))
                                 {
-                                    AppOptionsandSettingsForConsoleMemory.AddOrUpdateAppSettings(typeof(AppOptionsandSettingsForConsoleMemory), "form_id_" + item, (remeberPageStart + j).ToString());
+                                    AppOptionsandSettingsForConsoleMemory.AddOrUpdateAppSettings("form_id_" + item, (remeberPageStart + j).ToString());
                                     AppOptionsandSettingsForConsoleMemory.AddOrUpdateAppSettings(option, (remeberPageStart + j).ToString());
                                 }
 
@@ -415,13 +415,13 @@ namespace ValriNor
                         {
                             Console.WriteLine("hardCodeOptionToWriteOnlyFromPreviousCallAndOnWard.Contains(option) " + option.ToString());
                             Console.WriteLine(option+ " "+ (remeberPageStart + j).ToString());
-                            JsonToCSV.CsvWriterfunc(typeof(JsonToCSV), allData, option, allDatas["Item2"], checkFilePlease);
+                            JsonToCSV.CsvWriterfunc(allData, option, allDatas["Item2"], checkFilePlease);
                             AppOptionsandSettingsForConsoleMemory.AddOrUpdateAppSettings(option, (remeberPageStart + j).ToString());
 
                         }
                         else
                         {
-                            JsonToCSV.CsvWriterfunc(typeof(JsonToCSV), allData, option, allDatas["Item2"], checkFilePlease);
+                            JsonToCSV.CsvWriterfunc(allData, option, allDatas["Item2"], checkFilePlease);
                         }
 
                         // pageNumberStart now points past the whole started batch, not page j.

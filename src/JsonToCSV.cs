@@ -73,6 +73,7 @@ namespace ValriNor
             string DataLakeDir = path + "\\Telrenix DataLake Support\\";
             string LiveData_Path = DataLakeDir + "\\Live Data\\";
             string BackupData_Path = DataLakeDir + "\\Backup Data\\";
+            Directory.CreateDirectory(LiveData_Path);
 
             string nombdd = (nameoffile + ".csv");
 
