@@ -35,12 +35,11 @@ namespace ValriNor
                 {
                     Address = new Uri($"http://" + ConfigurationManager.AppSettings["proxyHost"] + ":" + ConfigurationManager.AppSettings["proxyPort"]),
                     BypassProxyOnLocal = false,
-                    Credentials = new NetworkCredential(
+                    Credentials = useridpassProxy ? CredentialCache.DefaultCredentials : new NetworkCredential(
 
 
                     userName: ConfigurationManager.AppSettings["proxyUserName"],
                     password: ConfigurationManager.AppSettings["proxyPassword"]),
-                    UseDefaultCredentials = useridpassProxy,
                 };
 
                 // Now create a client handler which uses that proxy
@@ -101,11 +100,12 @@ namespace ValriNor
                 else if (response.StatusCode == System.Net.HttpStatusCode.GatewayTimeout ||
           response.StatusCode == System.Net.HttpStatusCode.InternalServerError)
                 {
-                    System.Threading.Thread.Sleep(10000);
+                    response.Dispose();
+                    await Task.Delay(10000);
                 }
                 else
                 {
-                    System.Threading.Thread.Sleep(1000);
+                    await Task.Delay(1000);
                     response.Dispose();
                 }
 
@@ -219,7 +219,7 @@ namespace ValriNor
                     }
                     Console.WriteLine("waited for 200");
                     Program.labelStatusCounter++;
-                    System.Threading.Thread.Sleep(2000);
+                    await Task.Delay(2000);
                     Console.WriteLine("waited for 200 retrying");
                     continue;
 
@@ -246,6 +246,7 @@ namespace ValriNor
             {
                 var res = (10 - (numberOfPadgesThatNeedsToBeCalled % 10));
             }
+            var pageFailed = false;
             for (int i = 0; i < numberOfPadgesThatNeedsToBeCalled; i = i + maxNumberOfTasks)
             {
                 var countertwo = 0;
@@ -271,9 +272,9 @@ namespace ValriNor
                     {
                         try
                         {
-                            // Each page gets its own client and handler. In the proxy branch the
-                            // client owns its handler and disposes it with itself.
-                            var client = InitializeClient();
+                            // Every page shares the probe's client and its connections. The client
+                            // is disposed when the load ends.
+                            var client = client1;
                            
                             string url = (ConfigurationManager.AppSettings["BaseURLLastsuccfull"]) + option + "?page_number=" + (pageNumberStart).ToString() + "&page_size=" + (pageNumbeEnd).ToString() + "&flags=show_nulls";
                             // The request is started but not awaited, so up to a whole batch runs
@@ -314,9 +315,18 @@ namespace ValriNor
                 {
 
                     Console.WriteLine("Awaiting task index" + j.ToString());
-                    string json = await tasks[j];
-                    // A null result means MakeCallAndStore used up its attempts. The page is not
-                    // written and the progress bar does not step for it.
+                    string json = null;
+                    try
+                    {
+                        json = await tasks[j];
+                    }
+                    catch (Exception x)
+                    {
+                        Console.WriteLine(x.Message);
+                    }
+                    // A null result means MakeCallAndStore used up its attempts or the request
+                    // failed. The page is not written, the progress bar does not step for it, and
+                    // no later page saves progress past it, so a resume fetches it again.
                     if (json == null)
                     {
                         Console.WriteLine("Warning to many calls happend");
@@ -347,6 +357,7 @@ namespace ValriNor
                         {
                             // A data page with no rows ends the whole load right away. Requests of
                             // the batch that are still running are not awaited.
+                            client1.Dispose();
                             return option;
                         }
 
@@ -402,7 +413,7 @@ namespace ValriNor
 
 
                                 JsonToCSV.CsvWriterfunc(allDataFormIdSpesifictemp, "form_id_" + item, rowOfcurrentform, checkFilePlease);
-                                if (hardCodeOptionToWriteOnlyFromPreviousCallAndOnWard.Contains("completedforms"))
+                                if (hardCodeOptionToWriteOnlyFromPreviousCallAndOnWard.Contains("completedforms") && !pageFailed)
                                 {
                                     AppOptionsandSettingsForConsoleMemory.AddOrUpdateAppSettings("form_id_" + item, (remeberPageStart + j).ToString());
                                     AppOptionsandSettingsForConsoleMemory.AddOrUpdateAppSettings(option, (remeberPageStart + j).ToString());
@@ -416,7 +427,8 @@ namespace ValriNor
                             Console.WriteLine("hardCodeOptionToWriteOnlyFromPreviousCallAndOnWard.Contains(option) " + option.ToString());
                             Console.WriteLine(option+ " "+ (remeberPageStart + j).ToString());
                             JsonToCSV.CsvWriterfunc(allData, option, allDatas["Item2"], checkFilePlease);
-                            AppOptionsandSettingsForConsoleMemory.AddOrUpdateAppSettings(option, (remeberPageStart + j).ToString());
+                            if (!pageFailed)
+                                AppOptionsandSettingsForConsoleMemory.AddOrUpdateAppSettings(option, (remeberPageStart + j).ToString());
 
                         }
                         else
@@ -455,6 +467,7 @@ namespace ValriNor
                     else
                     {
                         Console.WriteLine("Task failed");
+                        pageFailed = true;
                         // Program.labelStatus and the progress bar are used directly, so this
                         // method must run on the thread that owns those controls.
                         Program.labelStatusCounter++;
@@ -475,6 +488,7 @@ namespace ValriNor
 
 
             Console.WriteLine("Done with all tasks");
+            client1.Dispose();
             return "done";
 
         }

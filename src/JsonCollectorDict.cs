@@ -76,18 +76,18 @@ namespace ValriNor
                     if (type == "Null" || (type == "Array" && jsonitemProperty.Value.Count() == 0))
                     {
                         if (dataDict.Keys.Contains(jsonitemProperty.Name))
-                            dataDict[jsonitemProperty.Name].Add(j, "");
+                            dataDict[jsonitemProperty.Name][j] = "";
                         else
                         {
                             var newDict = new Dictionary<int, dynamic> { { j, "" } };
                             dataDict.Add(jsonitemProperty.Name, newDict);
                         }
                     }
-                    else if (type == "String" || type == "Integer" || type == "Date" || type == "Boolean")
+                    else if (type == "String" || type == "Integer" || type == "Float" || type == "Date" || type == "Boolean")
                     {
                         Console.WriteLine("Property is a boolean");
                         if (dataDict.Keys.Contains(jsonitemProperty.Name))
-                            dataDict[jsonitemProperty.Name].Add(j, jsonitemProperty.Value);
+                            dataDict[jsonitemProperty.Name][j] = jsonitemProperty.Value;
                         else
                         {
                             var newDict = new Dictionary<int, dynamic> { { j, jsonitemProperty.Value } };
@@ -98,15 +98,16 @@ namespace ValriNor
                     else if (valueClass == typeof(JObject))
                     {
                         // Keys of a nested object become columns without a prefix. If such a key
-                        // matches another column filled for this record, Add throws because row j
-                        // is already set.
+                        // matches another column filled for this record, the record's own value
+                        // stays: a nested key fills row j only when it is free, and the record's
+                        // own properties overwrite it.
                         var jObjectAsDict = jsonitemProperty.Value.ToObject<Dictionary<string, dynamic>>();
                         foreach (var jData in jObjectAsDict)
                         {
                             if (dataDict.Keys.Contains(jData.Key))
                             {
-
-                                dataDict[jData.Key].Add(j, jData.Value);
+                                if (!dataDict[jData.Key].ContainsKey(j))
+                                    dataDict[jData.Key].Add(j, jData.Value);
                             }
                             else
                             {
@@ -174,7 +175,7 @@ namespace ValriNor
                                 propertyValue += (string)(item2 + ";");
                             }
                             if (dataDict.Keys.Contains(jsonitemProperty.Name))
-                                dataDict[jsonitemProperty.Name].Add(j, propertyValue);
+                                dataDict[jsonitemProperty.Name][j] = propertyValue;
                             else
                             {
                                 var newDict = new Dictionary<int, dynamic> { { j, propertyValue } };
@@ -324,8 +325,7 @@ namespace ValriNor
         }
         /// <summary>
         /// Lists column names from a sample record's properties. The names follow other rules than
-        /// JsonDataCollector: object-list columns use a space instead of "_", and primitive arrays
-        /// use ",".
+        /// JsonDataCollector: object-list columns use a space instead of "_".
         /// </summary>
         public static dynamic JsonHeaderCollector(dynamic jsonforHeaders)
         {
@@ -334,9 +334,8 @@ namespace ValriNor
             {
                 var jsonitemPropertyHeader = (JProperty)item;
                 var valueClass = jsonitemPropertyHeader.Value.GetType();
-                string propertyValue = "";
                 var typeofList = jsonitemPropertyHeader.Value.Type.ToString();
-                if (typeofList == "String" || typeofList == "Integer" || typeofList == "Date" || typeofList == "Boolean")
+                if (typeofList == "Null" || typeofList == "String" || typeofList == "Integer" || typeofList == "Float" || typeofList == "Date" || typeofList == "Boolean")
                 {
                     jsonHeaderKeys.Add(jsonitemPropertyHeader.Name);
                 }
@@ -348,7 +347,7 @@ namespace ValriNor
                         jsonHeaderKeys.Add(jData.Key);
                     }
                 }
-                else if (valueClass == typeof(JArray) && jsonitemPropertyHeader.Value[0].GetType() == typeof(JObject))
+                else if (valueClass == typeof(JArray) && jsonitemPropertyHeader.Value.Count() > 0 && jsonitemPropertyHeader.Value[0].GetType() == typeof(JObject))
                 {
                     if (jsonitemPropertyHeader.Name == "custom_fields")
                     {
@@ -379,13 +378,8 @@ namespace ValriNor
                 {
                     if (jsonitemPropertyHeader.Value != null)
                     {
-                        foreach (var item2 in jsonitemPropertyHeader.Value)
-                        {
-                            propertyValue += (string)(item2 + ",");
-                        }
-                        // The joined values themselves are added as the header entry, with a
-                        // trailing comma.
-                        jsonHeaderKeys.Add(propertyValue);
+                        // Primitive and empty arrays are one column named after the property.
+                        jsonHeaderKeys.Add(jsonitemPropertyHeader.Name);
                     }
 
                     else

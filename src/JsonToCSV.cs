@@ -146,10 +146,10 @@ namespace ValriNor
                 // with no id check, so repeated runs duplicate rows.
                 if (ConfigurationManager.AppSettings[((nameoffile))] != null && checkFilePlease == true)
                 {
-                    // Only files whose name contains "form" are checked for changed columns. For
-                    // the others, the caller must keep the same columns in the same order, because
-                    // new rows are appended in the incoming table's column order under the old
-                    // header.
+                    // Only files whose name contains "form" are checked for changed columns, and
+                    // their new rows follow the file's column order. For the others, the caller
+                    // must keep the same columns in the same order, because new rows are appended
+                    // in the incoming table's column order under the old header.
                     if(nameoffile.Contains("form"))
                     {
                         string SettingsHeaderValues = ConfigurationManager.AppSettings[((nameoffile) + "headers")];
@@ -241,12 +241,13 @@ namespace ValriNor
                             // Only rows with new ids are copied here, so an empty CleanTable
                             // appends nothing.
                             DataTable CleanTable = new DataTable();
-                            foreach (DataColumn column in table.Columns)
+                            foreach (DataColumn column in dt.Columns)
                             {
-                                // Column names and types are copied from the incoming table, not
-                                // from the file, so appended values keep their original types
+                                // The columns follow the file's header, which holds the same names,
+                                // so each value lands under its own name. Types are copied from the
+                                // incoming table, so appended values keep their original types
                                 // until they are written.
-                                CleanTable.Columns.Add(column.ColumnName, column.DataType);
+                                CleanTable.Columns.Add(column.ColumnName, table.Columns[column.ColumnName].DataType);
 
                             }
 

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
@@ -100,6 +101,56 @@ namespace ValriNor.Tests
                 Assert.Equal(Range(1, 5), Scenario.Rows(backup[0]).Select(row => row[0]));
                 Assert.Matches(@"form_id_7_\d{17}\.csv$", backup[1]);
                 Assert.Matches(@"form_id_9_\d{17}\.csv$", backup[2]);
+            }
+        }
+
+        [Fact]
+        public void FailedPagesNeitherStopTheLoadNorFreezeTheWindowAndAreLoadedOnResume()
+        {
+            using (var scenario = new Scenario())
+            {
+                scenario.Records("customers", Customers(1, 800));
+                // Page 2 answers 500 once and is asked again; page 3 loses its connection once.
+                scenario.StartApi("--fail 2:500:1 --fail 3:0:1");
+                AppOptionsandSettingsForConsoleMemory.WriteOptionsSelected(",customers");
+                var load = Program.MakeCallAndUpdate();
+                var last = DateTime.Now;
+                var longestPause = TimeSpan.Zero;
+                Scenario.Pump(() =>
+                {
+                    longestPause = DateTime.Now - last > longestPause ? DateTime.Now - last : longestPause;
+                    last = DateTime.Now;
+                    return load.IsCompleted;
+                });
+                load.GetAwaiter().GetResult();
+
+                Assert.True(longestPause < TimeSpan.FromSeconds(5), "the window froze for " + longestPause);
+                Assert.Equal("2", ConfigurationManager.AppSettings["customers"]);
+                Assert.Equal(600, scenario.Ids("customers").Count);
+
+                scenario.Load(",customers");
+                Assert.Equal(Range(1, 800), scenario.Ids("customers").OrderBy(int.Parse));
+                Assert.Equal("4", ConfigurationManager.AppSettings["customers"]);
+            }
+        }
+
+        [Fact]
+        public void LoadGoesThroughAnAuthenticatingProxyWithTheSavedUser()
+        {
+            using (var scenario = new Scenario())
+            {
+                scenario.Records("customers", Customers(1, 3));
+                // The stand-in is the proxy too, and the API's host name is reached only through it.
+                scenario.StartApi("--proxy-credentials proxyuser:secret");
+                AppOptionsandSettingsForConsoleMemory.AddOrUpdateAppSettings("Proxy", "True");
+                AppOptionsandSettingsForConsoleMemory.AddOrUpdateAppSettings("proxyHost", "127.0.0.1");
+                AppOptionsandSettingsForConsoleMemory.AddOrUpdateAppSettings("proxyPort", scenario.Port.ToString());
+                AppOptionsandSettingsForConsoleMemory.AddOrUpdateAppSettings("proxyUserName", "proxyuser");
+                AppOptionsandSettingsForConsoleMemory.AddOrUpdateAppSettings("proxyPassword", "secret");
+                AppOptionsandSettingsForConsoleMemory.AddOrUpdateAppSettings("BaseURLLastsuccfull", "http://api.invalid:" + scenario.Port + "/");
+                scenario.Load(",customers");
+
+                Assert.Equal(Range(1, 3), scenario.Ids("customers"));
             }
         }
 

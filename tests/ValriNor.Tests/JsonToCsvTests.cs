@@ -26,6 +26,22 @@ namespace ValriNor.Tests
             Assert.Equal(new[] { "1", "C1", "a;b;" }, new[] { Cell("id", 1), Cell("code", 1), Cell("tags", 1) });
             Assert.Equal("", Cell("notes", 0));
             Assert.Equal(new[] { "2", "C2", "", "", "n" }, new[] { Cell("id", 2), Cell("code", 2), Cell("tags", 2), Cell("lines", 2), Cell("notes", 2) });
+
+            // A nested object's key that is also the record's own property keeps the record's value.
+            var clash = JsonCollectorDict.JsonConverter(@"{""data"": [{""id"": 1, ""customer"": {""id"": 5}}, {""customer"": {""id"": 6}, ""id"": 2}]}");
+            var ids = ((Dictionary<string, Dictionary<int, object>>)JsonCollectorDict.JsonDataCollector(clash, "data", new List<string>())["Item1"])["id"];
+            Assert.Equal(new[] { "1", "2" }, ids.Values.Select(id => id.ToString()));
+        }
+
+        [Fact]
+        public void JsonHeaderCollectorNamesTheColumnsThatJsonDataCollectorFills()
+        {
+            var json = JsonCollectorDict.JsonConverter(@"{""data"": [
+                {""id"": 1, ""price"": 2.5, ""customer"": {""code"": ""C1""}, ""tags"": [""a"", ""b""], ""lines"": [], ""notes"": null}]}");
+            var columns = (Dictionary<string, Dictionary<int, object>>)JsonCollectorDict.JsonDataCollector(json, "data", new List<string>())["Item1"];
+
+            Assert.Equal("2.5", columns["price"][0].ToString());
+            Assert.Equal(columns.Keys, JsonCollectorDict.JsonHeaderCollector(json["data"][0]));
         }
 
         static Dictionary<string, Dictionary<int, object>> Table(params string[][] columns)
@@ -50,6 +66,9 @@ namespace ValriNor.Tests
 
                 JsonToCSV.CsvWriterfunc(Table(new[] { "id", "2", "3" }, new[] { "a", "y", "w" }, new[] { "b", "z", "v" }), "form_id_5", 2, true);
                 Assert.Equal(new[] { "id,a,b", "2,y,z", "3,w,v" }, File.ReadAllLines(current));
+
+                JsonToCSV.CsvWriterfunc(Table(new[] { "b", "t" }, new[] { "id", "4" }, new[] { "a", "u" }), "form_id_5", 1, true);
+                Assert.Equal(new[] { "id,a,b", "2,y,z", "3,w,v", "4,u,t" }, File.ReadAllLines(current));
             }
         }
     }

@@ -51,10 +51,10 @@ namespace ValriNor.Tests
             File.WriteAllText(Path.Combine(DataFolder, dataSet + ".json"), JsonConvert.SerializeObject(records));
         }
 
-        public void StartApi()
+        public void StartApi(string options = "")
         {
             var script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data_api.py");
-            api = Process.Start(new ProcessStartInfo("python3", $"\"{script}\" --port {Port} --data \"{DataFolder}\"") { UseShellExecute = false });
+            api = Process.Start(new ProcessStartInfo("python3", $"\"{script}\" --port {Port} --data \"{DataFolder}\" {options}") { UseShellExecute = false });
             while (true)
             {
                 try
