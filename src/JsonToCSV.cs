@@ -146,10 +146,10 @@ namespace ValriNor
                 // with no id check, so repeated runs duplicate rows.
                 if (ConfigurationManager.AppSettings[((nameoffile))] != null && checkFilePlease == true)
                 {
-                    // Only files whose name contains "form" are checked for changed columns, and
-                    // their new rows follow the file's column order. For the others, the caller
-                    // must keep the same columns in the same order, because new rows are appended
-                    // in the incoming table's column order under the old header.
+                    // Only files whose name contains "form" are checked for changed columns. New
+                    // rows follow the file's column order when the names are the same. For the
+                    // others, the caller must keep the same columns, because new rows with other
+                    // names are appended in the incoming table's column order under the old header.
                     if(nameoffile.Contains("form"))
                     {
                         string SettingsHeaderValues = ConfigurationManager.AppSettings[((nameoffile) + "headers")];
@@ -318,9 +318,12 @@ namespace ValriNor
                         }
 
                         DataTable CleanTable = new DataTable();
-                        foreach (DataColumn column in table.Columns)
+                        // When the incoming table holds the file's column names, the new rows follow
+                        // the file's column order, so each value lands under its own name.
+                        bool sameColumns = dt.Columns.Count == table.Columns.Count && dt.Columns.Cast<DataColumn>().All(column => table.Columns.Contains(column.ColumnName));
+                        foreach (DataColumn column in sameColumns ? dt.Columns : table.Columns)
                         {
-                            CleanTable.Columns.Add(column.ColumnName, column.DataType);
+                            CleanTable.Columns.Add(column.ColumnName, table.Columns[column.ColumnName].DataType);
 
                         }
                         List<Object> holds = dt.AsEnumerable().Select(r => r.Field<Object>("id")).ToList();

@@ -53,6 +53,7 @@ namespace ValriNor
         /// </summary>
         public static async Task MakeCallAndUpdate()
         {
+            int failuresBefore = labelStatusCounter;
             foreach (string option in AppOptionsandSettingsForConsoleMemory.OptionsSelected.Split(','))
             {
                 if (option == "")
@@ -66,7 +67,9 @@ namespace ValriNor
                 }
                 await GetData.LoadData(option, progressBar, true);
             }
-            labelStatus.Text = "Done";
+            // LoadData counts failed pages and retries in labelStatusCounter, so a load with
+            // failures does not end as a plain "Done".
+            labelStatus.Text = labelStatusCounter == failuresBefore ? "Done" : "Done, Total Failures: " + labelStatusCounter;
         }
 
         // A Full Refresh writes the data set again from the start: the files that LoadData

@@ -55,7 +55,8 @@ namespace ValriNor.Tests
                 scenario.Load(",customers");
                 Assert.Equal("3", ConfigurationManager.AppSettings["customers"]);
 
-                scenario.Records("customers", Customers(1, 650));
+                // The records now list their keys in another order: new rows follow the file's columns.
+                scenario.Records("customers", Enumerable.Range(1, 650).Select(i => new { name = "Customer " + i, city = new { town = "Oslo" }, id = i }));
                 scenario.Load(",customers");
                 Assert.Equal(Range(1, 650), scenario.Ids("customers"));
                 Assert.Equal("4", ConfigurationManager.AppSettings["customers"]);
@@ -125,6 +126,7 @@ namespace ValriNor.Tests
                 load.GetAwaiter().GetResult();
 
                 Assert.True(longestPause < TimeSpan.FromSeconds(5), "the window froze for " + longestPause);
+                Assert.Equal("Done, Total Failures: " + Program.labelStatusCounter, Program.labelStatus.Text);
                 Assert.Equal("2", ConfigurationManager.AppSettings["customers"]);
                 Assert.Equal(600, scenario.Ids("customers").Count);
 
