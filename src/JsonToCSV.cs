@@ -59,13 +59,13 @@ namespace ValriNor
             String path = "";
             // The comparison ignores case. Any value other than "true" is used as the base folder
             // itself, so the setting doubles as a path.
-            if ((ConfigurationManager.AppSettings["UseDefaultLocation"]).ToLower() == "true")
+            if (ConfigurationManager.AppSettings["UseDefaultLocation"].ToLower() == "true")
             {
                 path = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\Telrenix\\";
             }
             else
             {
-                path = (ConfigurationManager.AppSettings["UseDefaultLocation"]);
+                path = ConfigurationManager.AppSettings["UseDefaultLocation"];
             }
 
 
@@ -75,11 +75,11 @@ namespace ValriNor
             string BackupData_Path = DataLakeDir + "\\Backup Data\\";
             Directory.CreateDirectory(LiveData_Path);
 
-            string nombdd = (nameoffile + ".csv");
+            string fileName = nameoffile + ".csv";
 
-            if (!File.Exists(LiveData_Path + nombdd))
+            if (!File.Exists(LiveData_Path + fileName))
             {
-                using (StreamWriter writer = File.CreateText(Path.Combine(LiveData_Path, nombdd)))
+                using (StreamWriter writer = File.CreateText(Path.Combine(LiveData_Path, fileName)))
                 {
                     using (var csv = new CsvWriter(writer, config))
                     {
@@ -98,20 +98,18 @@ namespace ValriNor
                             {
 
                                    // write in new row
-                                if ((ConfigurationManager.AppSettings["Address_Remove_NewLines"]).ToLower() == "true")
+                                if (ConfigurationManager.AppSettings["Address_Remove_NewLines"].ToLower() == "true")
                                 {
                                     // With the option set, "\n" is dropped and "\r" becomes a
                                     // space, so "a\r\nb" is written as "a b". Values are not
                                     // trimmed on this path.
-                                    String valoo = row[i].ToString().Replace("\n", "").Replace("\r", " ");
-                                    csv.WriteField(valoo);
+                                    csv.WriteField(row[i].ToString().Replace("\n", "").Replace("\r", " "));
                                 }
                                 else
                                 {
                                     // Without the option, only outer whitespace is removed and
                                     // inner line breaks are passed to the writer as they are.
-                                    String valoo = row[i].ToString().Trim();
-                                    csv.WriteField(valoo);
+                                    csv.WriteField(row[i].ToString().Trim());
                                 }
 
                             }
@@ -120,31 +118,31 @@ namespace ValriNor
                     }
 
                 }
-                List<string> allemk = new List<string>();
-                string valu = "";
+                List<string> columnNames = new List<string>();
+                string headerSignature = "";
                 foreach (DataColumn column in table.Columns)
                 {
-                    allemk.Add(column.ColumnName);
+                    columnNames.Add(column.ColumnName);
                 }
-                allemk.Sort();
-                foreach (string jolou in allemk)
+                columnNames.Sort();
+                foreach (string columnName in columnNames)
                 {
-                    valu = valu + jolou;
+                    headerSignature = headerSignature + columnName;
                 }
-                AppOptionsandSettingsForConsoleMemory.AddOrUpdateAppSettings(((nameoffile) + "headers"), valu);
+                AppOptionsandSettingsForConsoleMemory.AddOrUpdateAppSettings(nameoffile + "headers", headerSignature);
             }
             else
             {
-                var configlove = new CsvConfiguration(CultureInfo.GetCultureInfo(ConfigurationManager.AppSettings["CultureInfo"]))
+                var appendConfig = new CsvConfiguration(CultureInfo.GetCultureInfo(ConfigurationManager.AppSettings["CultureInfo"]))
                 {
                     CultureInfo = new System.Globalization.CultureInfo(ConfigurationManager.AppSettings["CultureInfo"]),
-                    HasHeaderRecord = !File.Exists(LiveData_Path + nombdd),
+                    HasHeaderRecord = !File.Exists(LiveData_Path + fileName),
                     Delimiter = ConfigurationManager.AppSettings["Delimiter"]
                 };
                 // Only the presence of a setting keyed by the bare file name matters here, not its
                 // value. Without it, or when checkFilePlease is false, the whole table is appended
                 // with no id check, so repeated runs duplicate rows.
-                if (ConfigurationManager.AppSettings[((nameoffile))] != null && checkFilePlease == true)
+                if (ConfigurationManager.AppSettings[nameoffile] != null && checkFilePlease == true)
                 {
                     // Only files whose name contains "form" are checked for changed columns. New
                     // rows follow the file's column order when the names are the same. For the
@@ -152,17 +150,17 @@ namespace ValriNor
                     // names are appended in the incoming table's column order under the old header.
                     if(nameoffile.Contains("form"))
                     {
-                        string SettingsHeaderValues = ConfigurationManager.AppSettings[((nameoffile) + "headers")];
-                        List<string> SettingAllHeaders = new List<string>();
-                        string Tableheaders = ("");
+                        string SettingsHeaderValues = ConfigurationManager.AppSettings[nameoffile + "headers"];
+                        List<string> tableColumnNames = new List<string>();
+                        string Tableheaders = "";
                         foreach (DataColumn column in table.Columns)
                         {
-                            SettingAllHeaders.Add(column.ColumnName);
+                            tableColumnNames.Add(column.ColumnName);
                         }
-                        SettingAllHeaders.Sort();
-                        foreach (string setheackeys in SettingAllHeaders)
+                        tableColumnNames.Sort();
+                        foreach (string columnName in tableColumnNames)
                         {
-                            Tableheaders = Tableheaders + setheackeys;
+                            Tableheaders = Tableheaders + columnName;
                         }
 
                         // The signature is the column names sorted and joined with no separator,
@@ -170,9 +168,9 @@ namespace ValriNor
                         // give "idname". Any other set of names starts a new file.
                         if (SettingsHeaderValues != Tableheaders)
                         {
-                            File.Move(LiveData_Path + nombdd, LiveData_Path + Program.AppendTimeStamp(nombdd));
+                            File.Move(LiveData_Path + fileName, LiveData_Path + Program.AppendTimeStamp(fileName));
 
-                            using (StreamWriter writer = File.CreateText(LiveData_Path + nombdd))
+                            using (StreamWriter writer = File.CreateText(LiveData_Path + fileName))
                             {
                                 using (var csv = new CsvWriter(writer, config))
                                 {
@@ -191,15 +189,13 @@ namespace ValriNor
                                         {
 
                                             // write in new row
-                                            if ((ConfigurationManager.AppSettings["Address_Remove_NewLines"]).ToLower() == "true")
+                                            if (ConfigurationManager.AppSettings["Address_Remove_NewLines"].ToLower() == "true")
                                             {
-                                                String valoo = row[i].ToString().Replace("\n", "").Replace("\r", " ");
-                                                csv.WriteField(valoo);
+                                                csv.WriteField(row[i].ToString().Replace("\n", "").Replace("\r", " "));
                                             }
                                             else
                                             {
-                                                String valoo = row[i].ToString().Trim();
-                                                csv.WriteField(valoo);
+                                                csv.WriteField(row[i].ToString().Trim());
                                             }
 
                                         }
@@ -208,20 +204,20 @@ namespace ValriNor
                                 }
 
                             }
-                            string valu = "";
-                            foreach (string columnName in SettingAllHeaders)
+                            string headerSignature = "";
+                            foreach (string columnName in tableColumnNames)
                             {
-                                valu = valu + columnName;
+                                headerSignature = headerSignature + columnName;
                             }
                             // This stores the new signature so the rewritten file is not rotated
                             // again on the next run with the same columns.
-                            AppOptionsandSettingsForConsoleMemory.AddOrUpdateAppSettings(((nameoffile) + "headers"), valu);
+                            AppOptionsandSettingsForConsoleMemory.AddOrUpdateAppSettings(nameoffile + "headers", headerSignature);
 
                         }
                         else
                         {
                             DataTable dt;
-                            using (StreamReader reader = new StreamReader(LiveData_Path + nombdd))
+                            using (StreamReader reader = new StreamReader(LiveData_Path + fileName))
                             {
                                 using (CsvReader csv = new CsvReader(reader, config))
                                 {
@@ -251,10 +247,10 @@ namespace ValriNor
 
                             }
 
-                            List<Object> holds = dt.AsEnumerable().Select(r => r.Field<Object>("id")).ToList();
+                            List<Object> existingIds = dt.AsEnumerable().Select(r => r.Field<Object>("id")).ToList();
                             foreach (DataRow row in table.Rows)
                             {
-                                if (!holds.Contains(row["id"]))
+                                if (!existingIds.Contains(row["id"]))
                                 {
                                     DataRow dr = CleanTable.Rows.Add();
                                     foreach (DataColumn rowcol in CleanTable.Columns)
@@ -266,10 +262,10 @@ namespace ValriNor
                             }
                             // Append mode keeps the existing rows. The new records go after the
                             // last line already in the file.
-                            using (var fs = new FileStream(LiveData_Path + nombdd, FileMode.Append, FileAccess.Write, FileShare.Write))
+                            using (var fs = new FileStream(LiveData_Path + fileName, FileMode.Append, FileAccess.Write, FileShare.Write))
                             {
                                 using (var sw = new StreamWriter(fs))
-                                using (var cc = new CsvWriter(sw, configlove))
+                                using (var cc = new CsvWriter(sw, appendConfig))
                                 {
                                     cc.Configuration.Delimiter = ConfigurationManager.AppSettings["Delimiter"];
                                     cc.Configuration.TypeConverterOptionsCache.GetOptions<decimal>().Formats = new[] { "." };
@@ -280,15 +276,13 @@ namespace ValriNor
                                         {
 
                                             // write in new row
-                                            if ((ConfigurationManager.AppSettings["Address_Remove_NewLines"]).ToLower() == "true")
+                                            if (ConfigurationManager.AppSettings["Address_Remove_NewLines"].ToLower() == "true")
                                             {
-                                                String valoo = row[i].ToString().Replace("\n", "").Replace("\r", " ");
-                                                cc.WriteField(valoo);
+                                                cc.WriteField(row[i].ToString().Replace("\n", "").Replace("\r", " "));
                                             }
                                             else
                                             {
-                                                String valoo = row[i].ToString().Trim();
-                                                cc.WriteField(valoo);
+                                                cc.WriteField(row[i].ToString().Trim());
                                             }
 
                                         }
@@ -302,7 +296,7 @@ namespace ValriNor
                     else
                     {
                         DataTable dt;
-                        using (StreamReader reader = new StreamReader(LiveData_Path + nombdd))
+                        using (StreamReader reader = new StreamReader(LiveData_Path + fileName))
                         {
                             using (CsvReader csv = new CsvReader(reader, config))
                             {
@@ -326,10 +320,10 @@ namespace ValriNor
                             CleanTable.Columns.Add(column.ColumnName, table.Columns[column.ColumnName].DataType);
 
                         }
-                        List<Object> holds = dt.AsEnumerable().Select(r => r.Field<Object>("id")).ToList();
+                        List<Object> existingIds = dt.AsEnumerable().Select(r => r.Field<Object>("id")).ToList();
                         foreach (DataRow row in table.Rows)
                         {
-                            if (!holds.Contains(row["id"]))
+                            if (!existingIds.Contains(row["id"]))
                             {
                                 DataRow dr = CleanTable.Rows.Add();
                                 foreach (DataColumn rowcol in CleanTable.Columns)
@@ -340,10 +334,10 @@ namespace ValriNor
 
                         }
 
-                        using (var fs = new FileStream(LiveData_Path + nombdd, FileMode.Append, FileAccess.Write, FileShare.Write))
+                        using (var fs = new FileStream(LiveData_Path + fileName, FileMode.Append, FileAccess.Write, FileShare.Write))
                         {
                             using (var sw = new StreamWriter(fs))
-                            using (var cc = new CsvWriter(sw, configlove))
+                            using (var cc = new CsvWriter(sw, appendConfig))
                             {
                                 cc.Configuration.TypeConverterOptionsCache.GetOptions<decimal>().Formats = new[] { "." };
 
@@ -354,15 +348,13 @@ namespace ValriNor
 
 
                                         // write in new row
-                                        if ((ConfigurationManager.AppSettings["Address_Remove_NewLines"]).ToLower() == "true")
+                                        if (ConfigurationManager.AppSettings["Address_Remove_NewLines"].ToLower() == "true")
                                         {
-                                            String valoo = row[i].ToString().Replace("\n", "").Replace("\r", " ");
-                                            cc.WriteField(valoo);
+                                            cc.WriteField(row[i].ToString().Replace("\n", "").Replace("\r", " "));
                                         }
                                         else
                                         {
-                                            String valoo = row[i].ToString().Trim();
-                                            cc.WriteField(valoo);
+                                            cc.WriteField(row[i].ToString().Trim());
                                         }
 
                                     
@@ -378,10 +370,10 @@ namespace ValriNor
                 else
                 {
 
-                    using (var fs = new FileStream(LiveData_Path + nombdd, FileMode.Append, FileAccess.Write, FileShare.Write))
+                    using (var fs = new FileStream(LiveData_Path + fileName, FileMode.Append, FileAccess.Write, FileShare.Write))
                     {
                         using (var sw = new StreamWriter(fs))
-                        using (var cc = new CsvWriter(sw, configlove))
+                        using (var cc = new CsvWriter(sw, appendConfig))
                         {
                             cc.Configuration.TypeConverterOptionsCache.GetOptions<decimal>().Formats = new[] { "." };
 
@@ -392,15 +384,13 @@ namespace ValriNor
 
 
                                     // write in new row
-                                    if ((ConfigurationManager.AppSettings["Address_Remove_NewLines"]).ToLower() == "true")
+                                    if (ConfigurationManager.AppSettings["Address_Remove_NewLines"].ToLower() == "true")
                                     {
-                                        String valoo = row[i].ToString().Replace("\n", "").Replace("\r", " ");
-                                        cc.WriteField(valoo);
+                                        cc.WriteField(row[i].ToString().Replace("\n", "").Replace("\r", " "));
                                     }
                                     else
                                     {
-                                        String valoo = row[i].ToString().Trim();
-                                        cc.WriteField(valoo);
+                                        cc.WriteField(row[i].ToString().Trim());
                                     }
 
                                  
