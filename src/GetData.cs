@@ -33,7 +33,7 @@ namespace ValriNor
                 }
                 var myProxy = new WebProxy
                 {
-                    Address = new Uri($"http://" + ConfigurationManager.AppSettings["proxyHost"] + ":" + ConfigurationManager.AppSettings["proxyPort"]),
+                    Address = new Uri("http://" + ConfigurationManager.AppSettings["proxyHost"] + ":" + ConfigurationManager.AppSettings["proxyPort"]),
                     BypassProxyOnLocal = false,
                     Credentials = useridpassProxy ? CredentialCache.DefaultCredentials : new NetworkCredential(
 
@@ -126,19 +126,16 @@ namespace ValriNor
         static async public Task<string> LoadData(string option, ProgressBar pb, bool checkFilePlease)
         {
 
-            var optionssaved = ConfigurationManager.AppSettings.Keys;
             dynamic pageNumberStart = 1d;
-            dynamic pageNumberStartwrite = 1;
             // The setting named after the option holds the last page written. A resume starts at
             // that page itself, so that page is requested again.
             if (ConfigurationManager.AppSettings[option] != null)
             {
                 pageNumberStart = int.Parse(ConfigurationManager.AppSettings[option]);
-                pageNumberStartwrite = int.Parse(ConfigurationManager.AppSettings[option]);
             }
 
-            dynamic pageNumbeEnd = 200;
-            dynamic pageNumbeTotal = 0;
+            dynamic dataPageSize = 200;
+            dynamic filteredItemCount = 0;
             dynamic pageSize = 0;
             dynamic persentage = 0d;
             Dictionary<string, Dictionary<int, dynamic>> allData = new Dictionary<string, Dictionary<int, dynamic>>();
@@ -175,40 +172,39 @@ namespace ValriNor
                     int amountOfCalls1 = int.Parse(ConfigurationManager.AppSettings["callsforToday"]);
                     // The daily call counter goes up before the response arrives, so a probe that
                     // fails and is retried still counts each time.
-                    AppOptionsandSettingsForConsoleMemory.AddOrUpdateAppSettings("callsforToday", ((amountOfCalls1 + 1).ToString()));
+                    AppOptionsandSettingsForConsoleMemory.AddOrUpdateAppSettings("callsforToday", (amountOfCalls1 + 1).ToString());
                     string json1 = await tasks1[0];
                     dynamic jsonDeser1 = JsonCollectorDict.JsonConverter(json1);
                     allDataPage = (Dictionary<string, Dictionary<int, dynamic>>)JsonCollectorDict.JsonDataCollector(jsonDeser1, "page", headersp)["Item1"];
-                    pageNumbeTotal = (int)allDataPage["filtered_item_count"][0].Value;
+                    filteredItemCount = (int)allDataPage["filtered_item_count"][0].Value;
                     pageSize = (int)allDataPage["page_size"][0].Value;
-                    if (((int)pageNumbeTotal % (int)pageNumbeEnd) != 0)
+                    if (((int)filteredItemCount % (int)dataPageSize) != 0)
                     {
                         // 200 is the page size of the data calls, so a partial last page needs one
                         // extra page. With 1050 items and a start of 1, 1050/200 = 5, plus 2,
                         // minus 1, gives 6 pages (1..6). With 1000 items it is 1000/200 + 1 - 1 =
                         // 5. A start past the last page gives zero or fewer, and no batch runs.
-                        numberOfPadgesThatNeedsToBeCalled = ((int)pageNumbeTotal / (int)pageNumbeEnd) + 2 - (int)pageNumberStart;
+                        numberOfPadgesThatNeedsToBeCalled = ((int)filteredItemCount / (int)dataPageSize) + 2 - (int)pageNumberStart;
                         break;
                     }
                     else
                     {
-                        numberOfPadgesThatNeedsToBeCalled = ((int)pageNumbeTotal / (int)pageNumbeEnd) + 1 - (int)pageNumberStart;
+                        numberOfPadgesThatNeedsToBeCalled = ((int)filteredItemCount / (int)dataPageSize) + 1 - (int)pageNumberStart;
                         break;
                     }
                 }
                 catch (Exception x)
                 {
-                    Exception exx = x;
                     Console.WriteLine("check pint1");
-                    Console.WriteLine(exx.Message);
-                    StackTrace st = new StackTrace(exx, true);
+                    Console.WriteLine(x.Message);
+                    StackTrace st = new StackTrace(x, true);
                     var frame = st.GetFrame(0);
                     var line = frame.GetFileLineNumber();
                     Console.WriteLine("check pint10");
                     Console.WriteLine(frame);
                     Console.WriteLine(line);
-                    Console.WriteLine(exx.Message);
-                    Console.WriteLine(exx.ToString());
+                    Console.WriteLine(x.Message);
+                    Console.WriteLine(x.ToString());
                     // With 10000 tries and a 2 s pause, the probe can keep retrying for about 5.5
                     // hours. Each try can also spend up to 9 attempts inside MakeCallAndStore.
                     timesfailed = timesfailed - 1;
@@ -242,10 +238,6 @@ namespace ValriNor
                 maxNumberOfTasks = numberOfPadgesThatNeedsToBeCalled;
 
             }
-            else
-            {
-                var res = (10 - (numberOfPadgesThatNeedsToBeCalled % 10));
-            }
             var pageFailed = false;
             for (int i = 0; i < numberOfPadgesThatNeedsToBeCalled; i = i + maxNumberOfTasks)
             {
@@ -274,13 +266,11 @@ namespace ValriNor
                         {
                             // Every page shares the probe's client and its connections. The client
                             // is disposed when the load ends.
-                            var client = client1;
-                           
-                            string url = (ConfigurationManager.AppSettings["BaseURLLastsuccfull"]) + option + "?page_number=" + (pageNumberStart).ToString() + "&page_size=" + (pageNumbeEnd).ToString() + "&flags=show_nulls";
+                            string url = ConfigurationManager.AppSettings["BaseURLLastsuccfull"] + option + "?page_number=" + pageNumberStart.ToString() + "&page_size=" + dataPageSize.ToString() + "&flags=show_nulls";
                             // The request is started but not awaited, so up to a whole batch runs
                             // at once. Failures inside the request are kept in the task and only
                             // show up at the await below, outside this try.
-                            tasks[j] = MakeCallAndStore((int)pageNumberStart, url, client);
+                            tasks[j] = MakeCallAndStore((int)pageNumberStart, url, client1);
                             Console.WriteLine("Starting with tasks with url " + url);
                             System.Threading.Thread.Sleep(1);
                             pageNumberStart++;
@@ -288,9 +278,8 @@ namespace ValriNor
                         }
                         catch (Exception x)
                         {
-                            Exception exx = x;
                             Console.WriteLine("check pint5");
-                            Console.WriteLine(exx.Message);
+                            Console.WriteLine(x.Message);
                             timesfailed1 = timesfailed1 - 1;
                             if (timesfailed1 == 0)
                             {
@@ -310,7 +299,6 @@ namespace ValriNor
                 }
 
                 Console.WriteLine(countertwo);
-                var succesfullNumber = 0;
                 for (int j = 0; j < countertwo; j++)
                 {
 
@@ -335,10 +323,9 @@ namespace ValriNor
                     if (json != null)
                     {
 
-                        succesfullNumber++;
                         Console.WriteLine("Done awaiting task index" + j.ToString());
                         int amountOfCalls = int.Parse(ConfigurationManager.AppSettings["callsforToday"]);
-                        AppOptionsandSettingsForConsoleMemory.AddOrUpdateAppSettings("callsforToday", ((amountOfCalls + 1).ToString()));
+                        AppOptionsandSettingsForConsoleMemory.AddOrUpdateAppSettings("callsforToday", (amountOfCalls + 1).ToString());
 
 
 
@@ -369,7 +356,7 @@ namespace ValriNor
                         headers = new List<string>(allData.Keys);
                         headersp = new List<string>(allDataPage.Keys);
 
-                        pageNumbeTotal = allDataPage["filtered_item_count"][0].Value;
+                        filteredItemCount = allDataPage["filtered_item_count"][0].Value;
                         pageSize = allDataPage["page_size"][0].Value;
 
                         // Rows are split by form_id, and each distinct form gets its own CSV named
@@ -399,8 +386,7 @@ namespace ValriNor
                                                 {
                                                     Dictionary<int, dynamic> tempfordata = new Dictionary<int, dynamic>();
                                                     tempfordata.Add(rowOfcurrentform, allData[key][rows.Key]);
-                                                    var pair = tempfordata;
-                                                    allDataFormIdSpesifictemp.Add(key, pair);
+                                                    allDataFormIdSpesifictemp.Add(key, tempfordata);
                                                 }
                                             }
 
@@ -418,8 +404,6 @@ namespace ValriNor
                                     AppOptionsandSettingsForConsoleMemory.AddOrUpdateAppSettings("form_id_" + item, (remeberPageStart + j).ToString());
                                     AppOptionsandSettingsForConsoleMemory.AddOrUpdateAppSettings(option, (remeberPageStart + j).ToString());
                                 }
-
-                                var checkifitfailhere = 0;
                             }
                         }
                         else if (hardCodeOptionToWriteOnlyFromPreviousCallAndOnWard.Contains(option))
@@ -440,16 +424,16 @@ namespace ValriNor
                         // With 1050 items, size 200 and a next page of 7: the last page holds 200
                         // + (1050 - 1400) = -150 more items, and ((6 * 200) - 150) / 1050 * 100 =
                         // 100.
-                        if ((pageNumberStart * pageSize) >= pageNumbeTotal)
+                        if ((pageNumberStart * pageSize) >= filteredItemCount)
                         {
-                            double lastPagesize = pageNumbeEnd + (pageNumbeTotal - (pageNumberStart * pageSize));
-                            persentage = ((((pageNumberStart - 1) * pageSize) + lastPagesize) / pageNumbeTotal) * 100;
+                            double lastPagesize = dataPageSize + (filteredItemCount - (pageNumberStart * pageSize));
+                            persentage = ((((pageNumberStart - 1) * pageSize) + lastPagesize) / filteredItemCount) * 100;
                             Console.WriteLine("Loading Persentage of " + option + " " + persentage.ToString());
 
                         }
                         else
                         {
-                            persentage = ((pageNumberStart * pageSize) / pageNumbeTotal) * 100;
+                            persentage = ((pageNumberStart * pageSize) / filteredItemCount) * 100;
 
                             Console.WriteLine("Loading Persentage " + option + " " + persentage.ToString());
 
