@@ -38,21 +38,21 @@ namespace ValriNor
         private void submit_Click(object sender, EventArgs e)
         {
             List<string> checkedsetsandparms = new List<string>();
-            string progop = "";
+            string selectedOptions = "";
             // Items are read in list order, so the option string follows display order, not the
             // order they were ticked.
             for (int x = 0; x < listofcallsavailable.Items.Count; x++)
             {
-                if (((dynamic)Getchecklistbox).GetItemChecked(x))
+                if (listofcallsavailable.GetItemChecked(x))
                 {
-                    checkedsetsandparms.Add(((dynamic)Getchecklistbox).Items[x].ToString());
+                    checkedsetsandparms.Add(listofcallsavailable.Items[x].ToString());
                     // Every ticked item is prefixed with a comma, so ticking "A" and "B" gives
                     // ",A,B" with a leading comma. Nothing ticked gives "".
-                    progop = progop + "," + ((dynamic)Getchecklistbox).Items[x].ToString();
+                    selectedOptions = selectedOptions + "," + listofcallsavailable.Items[x].ToString();
                 }
             }
             
-            AppOptionsandSettingsForConsoleMemory.WriteOptionsSelected(progop);
+            AppOptionsandSettingsForConsoleMemory.WriteOptionsSelected(selectedOptions);
             Program.MakeCallAndUpdate(); 
         }
         public object Getchecklistbox

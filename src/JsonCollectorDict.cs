@@ -15,8 +15,7 @@ namespace ValriNor
         /// </summary>
         public static dynamic JsonConverter(string jsonContent)
         {
-            var jsonContentConverted = JsonConvert.DeserializeObject<Dictionary<string, dynamic>>(jsonContent);
-            return jsonContentConverted;
+            return JsonConvert.DeserializeObject<Dictionary<string, dynamic>>(jsonContent);
         }
         /// <summary>
         /// Builds a column table for an export: column name to (output row to cell value). Item1 in
@@ -150,9 +149,8 @@ namespace ValriNor
                             foreach (var item1 in jsonitemProperty.Value)
                             { // multi-CF example 
 
-                                var collectCF = new Dictionary<string, dynamic>();
                                 var collectCFValues = new Dictionary<string, dynamic>();
-                                collectCF = item1.ToObject<Dictionary<string, dynamic>>();
+                                var collectCF = item1.ToObject<Dictionary<string, dynamic>>();
                                 foreach (var item3 in collectCF.Keys)
                                 {
                                     var value = collectCF[item3];
@@ -172,7 +170,7 @@ namespace ValriNor
                             foreach (var item2 in jsonitemProperty.Value)
                             {
                                 // Joins the values with a trailing separator: [1,2] gives "1;2;".
-                                propertyValue += (string)(item2 + ";");
+                                propertyValue += item2 + ";";
                             }
                             if (dataDict.Keys.Contains(jsonitemProperty.Name))
                                 dataDict[jsonitemProperty.Name][j] = propertyValue;
@@ -314,7 +312,6 @@ namespace ValriNor
             {
                 foreach (var item in oldheaders)
                 {
-                    dataDict[item].ContainsKey(99999);
                     dataDict[item].Remove(99999);
                 }
             }
